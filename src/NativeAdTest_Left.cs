@@ -1,0 +1,4 @@
+public class NativeAdTest_Left {
+
+    public static string FacebookNativeIdLeft;
+}

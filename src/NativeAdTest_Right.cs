@@ -1,0 +1,4 @@
+public class NativeAdTest_Right {
+
+    public static string FacebookNativeIdRight;
+}
